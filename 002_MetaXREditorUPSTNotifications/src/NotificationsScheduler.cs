@@ -1,3 +1,4 @@
+using System;
 using UnityEditor;
 using Object = UnityEngine.Object;
 
@@ -10,9 +11,23 @@ namespace Meta.XR.Editor.UPST.Notifications
     [InitializeOnLoad]
     internal static class NotificationsScheduler
     {
+        private static DateTime _pausedUntil;
+
+        static NotificationsScheduler()
+        {
+            EditorApplication.update += () =>
+            {
+                if (DateTime.Now < _pausedUntil) return;
+                var data = new OVRConfigurationTaskProcessor().GetNotificationDataToShow();
+                if (!data.ShouldShow) return;
+                data.ShowNotification();
+                data.MarkNotificationShown();
+            };
+        }
+
         /// <summary>
         /// The timeout is given in seconds.
         /// </summary>
-        public static void PauseForSeconds(float timeout) { }
+        public static void PauseForSeconds(float timeout) => _pausedUntil = DateTime.Now.AddSeconds(timeout);
     }
 }
