@@ -57,7 +57,7 @@ namespace Meta.XR.Guides.Editor
 				// Validation comes after installation so the walkthrough checks the SDK only once
 				// install options have been offered.
 				var validateStep = mainSection.AddStep(StepTexts.StepValidateSDK);
-                validateStep.AddBlock(new BlockData { text = StepBlockText.SDKValidationButtonnMessage, type = BlockData.DataType.Text });
+                validateStep.AddBlock(new BlockData { text = StepBlockText.SDKValidationButtonMessage, type = BlockData.DataType.Text });
                 validateStep.AddBlock(new BlockData { type = BlockData.DataType.Button, text = StepBlockText.SDKValidateButton, callback =  InstallCallback.ValidateSDKInstallButton});
             }
 

@@ -21,7 +21,7 @@ namespace Meta.XR.Guides.Editor
                 BuildingBlocksInstallButton = "Install Building Blocks",
                 AllFeaturesInstallButton = "Install All Features",
                 AllFeaturesUpdateButton = "Update All Features",
-                SDKValidationButtonnMessage = "Check that the SDK is installed.",
+                SDKValidationButtonMessage = "Check that the SDK is installed.",
                 SDKValidateButton = "Validate SDK";
         }
 
